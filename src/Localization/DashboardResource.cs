@@ -1,0 +1,4 @@
+/* The dashboard's localization resource. */
+namespace Zalvotia.Ics.Dashboard.Localization;
+
+public class DashboardResource { }
