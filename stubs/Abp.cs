@@ -1,7 +1,9 @@
 /* Stand-in for the ABP packages that NuGet here does not serve: Mvc, Localization, AbpUi, Ddd.Application.Contracts. */
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.ApplicationModels;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.Modularity;
 
@@ -15,7 +17,18 @@ namespace Volo.Abp.AspNetCore.Mvc
     public class AbpAspNetCoreMvcModule : AbpModule
     {
         public override void ConfigureServices(ServiceConfigurationContext context) =>
-            context.Services.ExecutePreConfiguredActions(context.Services.AddControllers());
+            context.Services.ExecutePreConfiguredActions(context.Services.AddControllers(o => o.Conventions.Add(new BodyBindingConvention())));
+    }
+
+    // Binds class-typed parameters of actions that are not GET from the JSON body.
+    public class BodyBindingConvention : IActionModelConvention
+    {
+        public void Apply(ActionModel action)
+        {
+            if (action.Attributes.OfType<HttpGetAttribute>().Any()) return;
+            foreach (var p in action.Parameters.Where(p => p.ParameterType.IsClass && p.ParameterType != typeof(string)))
+                (p.BindingInfo ??= new BindingInfo()).BindingSource = BindingSource.Body;
+        }
     }
 
     public static class AbpMvcBuilderExtensions
