@@ -1,7 +1,6 @@
 /*
  * HTTP endpoints for dashboard items that pass each request unchanged to the injected application
- * service and return its task. The five CRUD calls go through the service viewed as
- * ICrudAppService, while the list-all call uses the service's own method. The controller
+ * service and return its task. The controller
  * implements the same interface, so its routes mirror the service contract.
  */
 using System;
@@ -39,9 +38,7 @@ namespace Zalvotia.Ics.Dashboard.Infos
         [Route("")]
         public virtual Task<DashboardItemDto> CreateAsync(CreateDashboardItemDto input)
         {
-            // The cast to the CRUD interface throws InvalidCastException if the injected service
-            // does not implement it; every CRUD method repeats this cast.
-            return ((ICrudAppService<DashboardItemDto, Guid, DashboardItemGetListInput, CreateDashboardItemDto, UpdateDashboardItemDto>)_service).CreateAsync(input);
+            return _service.CreateAsync(input);
         }
 
         /// <summary>
@@ -51,7 +48,7 @@ namespace Zalvotia.Ics.Dashboard.Infos
         [Route("{id}")]
         public virtual Task<DashboardItemDto> UpdateAsync(Guid id, UpdateDashboardItemDto input)
         {
-            return ((ICrudAppService<DashboardItemDto, Guid, DashboardItemGetListInput, CreateDashboardItemDto, UpdateDashboardItemDto>)_service).UpdateAsync(id, input);
+            return _service.UpdateAsync(id, input);
 
         }
         /// <summary>
@@ -61,7 +58,7 @@ namespace Zalvotia.Ics.Dashboard.Infos
         [Route("{id}")]
         public virtual Task DeleteAsync(Guid id)
         {
-            return ((ICrudAppService<DashboardItemDto, Guid, DashboardItemGetListInput, CreateDashboardItemDto, UpdateDashboardItemDto>)_service).DeleteAsync(id);
+            return _service.DeleteAsync(id);
         }
 
         /// <summary>
@@ -71,7 +68,7 @@ namespace Zalvotia.Ics.Dashboard.Infos
         [Route("{id}")]
         public virtual Task<DashboardItemDto> GetAsync(Guid id)
         {
-            return ((ICrudAppService<DashboardItemDto, Guid, DashboardItemGetListInput, CreateDashboardItemDto, UpdateDashboardItemDto>)_service).GetAsync(id);
+            return _service.GetAsync(id);
         }
 
         /// <summary>
@@ -82,7 +79,7 @@ namespace Zalvotia.Ics.Dashboard.Infos
         public virtual Task<PagedResultDto<DashboardItemDto>> GetListAsync(DashboardItemGetListInput input)
         {
             // Returns a PagedResultDto, which holds one page of items plus the total count.
-            return ((ICrudAppService<DashboardItemDto, Guid, DashboardItemGetListInput, CreateDashboardItemDto, UpdateDashboardItemDto>)_service).GetListAsync(input);
+            return _service.GetListAsync(input);
         }
 
         /// <summary>
