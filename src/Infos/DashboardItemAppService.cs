@@ -29,8 +29,11 @@ public class DashboardItemAppService : IDashboardItemAppService, ISingletonDepen
 
     public Task<DashboardItemDto> GetAsync(Guid id) => Task.FromResult(_items.GetValueOrDefault(id));
 
-    public Task<PagedResultDto<DashboardItemDto>> GetListAsync(DashboardItemGetListInput input) =>
-        Task.FromResult(new PagedResultDto<DashboardItemDto> { TotalCount = _items.Count, Items = Sorted().Skip(input.SkipCount).Take(input.MaxResultCount).ToList() });
+    public Task<PagedResultDto<DashboardItemDto>> GetListAsync(DashboardItemGetListInput input)
+    {
+        var all = Sorted();
+        return Task.FromResult(new PagedResultDto<DashboardItemDto> { TotalCount = all.Count, Items = all.Skip(input.SkipCount).Take(input.MaxResultCount).ToList() });
+    }
 
     public Task<ListResultDto<DashboardItemDto>> GetAllListAsync() =>
         Task.FromResult(new ListResultDto<DashboardItemDto> { Items = Sorted() });
